@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Text;
-using System.Web;
 using System.Windows.Forms;
 using CrossRetrieval.MyControl;
 using CrossRetrieval.MyDataset;
@@ -132,27 +130,9 @@ namespace CrossRetrieval
                 TabPage wPage = new TabPage(wRow["サイト名"].ToString());
                 wPage.Controls.Add(wBrowser);
                 tabControl1.TabPages.Add(wPage);
-                wBrowser.Set_Navigate = mURL作成(wRow["URL"].ToString(), wRow["エンコード文字"].ToString(), textBox_キーワード.Text);
+                wBrowser.Set_Navigate = RetDtAddForm.mURL作成(wRow["URL"].ToString(), wRow["エンコード文字"].ToString(), textBox_キーワード.Text);
                 wBrowser.Set_Keyword = textBox_キーワード.Text;
             }
-        }
-
-        /// <summary>
-        /// URL の "12345" をすべて、サイトのエンコード文字で URL エンコードしたキーワードに置き換えます。
-        /// 不明なエンコード文字は UTF-8 で代用します。
-        /// </summary>
-        private string mURL作成(string pURL, string pエンコード文字, string pKeyword)
-        {
-            string wエンコードkeyword;
-            try
-            {
-                wエンコードkeyword = HttpUtility.UrlEncode(pKeyword, Encoding.GetEncoding(pエンコード文字));
-            }
-            catch
-            {
-                wエンコードkeyword = HttpUtility.UrlEncode(pKeyword, Encoding.GetEncoding("UTF-8"));
-            }
-            return pURL.Replace("12345", wエンコードkeyword);
         }
 
         /// <summary>

@@ -164,23 +164,7 @@ namespace CrossRetrieval.MyForm
 
         private void button_テスト_Click(object sender, EventArgs e)
         {
-            string URLData = textBox_URL.Text;
-            string エンコードkeyword = "";
-
-            try
-            {
-                // An unknown or blank encoding name makes GetEncoding throw; the catch falls back
-                // to UTF-8.
-                エンコードkeyword = HttpUtility.UrlEncode(textBox_キーワード.Text, Encoding.GetEncoding(comboBox_エンコード文字.Text));
-            }
-            catch
-            {
-                エンコードkeyword = HttpUtility.UrlEncode(textBox_キーワード.Text, Encoding.GetEncoding("UTF-8"));
-            }
-
-            // The address template marks the keyword position with "12345"; every occurrence is
-            // replaced.
-            URLData = URLData.Replace("12345", エンコードkeyword);
+            string URLData = mURL作成(textBox_URL.Text, comboBox_エンコード文字.Text, textBox_キーワード.Text);
 
             try
             {
@@ -191,6 +175,29 @@ namespace CrossRetrieval.MyForm
             {
             }
     
+        }
+
+        /// <summary>
+        /// Used by this dialog's test and by the main window's search.
+        /// </summary>
+        public static string mURL作成(string pURL, string pエンコード文字, string pKeyword)
+        {
+            string エンコードkeyword = "";
+
+            try
+            {
+                // An unknown or blank encoding name makes GetEncoding throw; the catch falls back
+                // to UTF-8.
+                エンコードkeyword = HttpUtility.UrlEncode(pKeyword, Encoding.GetEncoding(pエンコード文字));
+            }
+            catch
+            {
+                エンコードkeyword = HttpUtility.UrlEncode(pKeyword, Encoding.GetEncoding("UTF-8"));
+            }
+
+            // The address template marks the keyword position with "12345"; every occurrence is
+            // replaced.
+            return pURL.Replace("12345", エンコードkeyword);
         }
 
         private void button_help_Click(object sender, EventArgs e)
