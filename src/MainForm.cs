@@ -107,6 +107,8 @@ namespace CrossRetrieval
             }
 
             gMyDSet.WriteXml(gFileName);
+            // Mono の ListBox は行の変更で描き直さないので、修正したサイト名をすぐ見せます。
+            listBox_サイト.Invalidate();
             mカテゴリ表示(wRecord["カテゴリ"].ToString());
         }
 
