@@ -716,12 +716,10 @@ namespace CrossRetrieval.MyControl
         	string	wsline= pline;
         	// Splits the line into pieces at '>' and then '<', restoring each bracket only where
         	// the piece still holds its partner, so tags stay intact and only text between tags
-        	// gets keyword replacement. Trim drops the spaces around each piece, so whitespace
-        	// between tags and text is lost.
+        	// gets keyword replacement.
         	string[] 	lx=wsline.Split('>');
         	for (int ly=0;ly<lx.Length;ly++)
         	{
-            	lx[ly]=lx[ly].Trim();
             	if(lx[ly]!=null && lx[ly]!="")
             	{
             		if(lx[ly].IndexOf('<')!=-1)
@@ -740,7 +738,6 @@ namespace CrossRetrieval.MyControl
 	            string[] lz=wrecord.Split('<');
                 for (int la=0;la<lz.Length;la++)
                 {
-                    lz[la]=lz[la].Trim();
                     if(lz[la].IndexOf('>')!=-1)
                     {
                     	wrecord='<'+lz[la];
@@ -755,10 +752,14 @@ namespace CrossRetrieval.MyControl
                     {
                         for(int lb=0;lb<gKeyWordArr.Length;lb++)
 	                    {
-	                        // Keywords are replaced in order, so a later keyword that occurs
-	                        // inside an earlier span's markup (e.g. "span" or "color") is replaced
-	                        // inside that markup too.
-	                        wrecord=wrecord.Replace(gKeyWordArr[lb],G_fh[lb]);
+	                        // Each keyword first becomes a mark of tabs between line feeds, which
+	                        // no keyword (split on whitespace) and no line holds, so a later
+	                        // keyword is never replaced inside an earlier span's markup.
+	                        wrecord=wrecord.Replace(gKeyWordArr[lb],"\n"+new string('\t',lb+1)+"\n");
+	                    }
+                        for(int lb=0;lb<gKeyWordArr.Length;lb++)
+	                    {
+	                        wrecord=wrecord.Replace("\n"+new string('\t',lb+1)+"\n",G_fh[lb]);
 	                    }
                     }
                     Result=Result+wrecord;
