@@ -708,7 +708,7 @@ namespace CrossRetrieval.MyControl
         	return Result;
         }
 
-        string[]  G_fh;
+        string[]  gハイライトタグArr;
         private string mバックカラー変更(string pline)
         {
          	string 	Result="";
@@ -759,7 +759,7 @@ namespace CrossRetrieval.MyControl
 	                    }
                         for(int lb=0;lb<gKeyWordArr.Length;lb++)
 	                    {
-	                        wrecord=wrecord.Replace("\n"+new string('\t',lb+1)+"\n",G_fh[lb]);
+	                        wrecord=wrecord.Replace("\n"+new string('\t',lb+1)+"\n",gハイライトタグArr[lb]);
 	                    }
                     }
                     Result=Result+wrecord;
@@ -771,30 +771,30 @@ namespace CrossRetrieval.MyControl
         {
     	   // Builds one highlight span per keyword, indexed like gKeyWordArr: keywords 0–4 get
     	   // their own colours (0 and 4 share yellow), every later keyword shares one colour. Must
-    	   // run after gKeyWordArr is replaced, or G_fh and gKeyWordArr differ in length and
-    	   // mバックカラー変更 indexes past G_fh.
-    	   G_fh=new string[gKeyWordArr.Length];
+    	   // run after gKeyWordArr is replaced, or gハイライトタグArr and gKeyWordArr differ in length and
+    	   // mバックカラー変更 indexes past gハイライトタグArr.
+    	   gハイライトタグArr=new string[gKeyWordArr.Length];
 	       for(int ly=0;ly<gKeyWordArr.Length;ly++)
 	       {
 	           switch(ly)
 	           {
 		           case 0:
-		               G_fh[ly]="<span style=\"background-color: #FFFF00\">"+gKeyWordArr[ly]+ "</span>";
+		               gハイライトタグArr[ly]="<span style=\"background-color: #FFFF00\">"+gKeyWordArr[ly]+ "</span>";
 		                break;
 		           case 1:
-		               G_fh[ly]="<span style=\"background-color: #00FFFF\">"+gKeyWordArr[ly]+ "</span>";
+		               gハイライトタグArr[ly]="<span style=\"background-color: #00FFFF\">"+gKeyWordArr[ly]+ "</span>";
 		               break;
 		           case 2:
-		               G_fh[ly]="<span style=\"background-color: #00FF00\">"+gKeyWordArr[ly]+ "</span>";
+		               gハイライトタグArr[ly]="<span style=\"background-color: #00FF00\">"+gKeyWordArr[ly]+ "</span>";
 		               break;
 		           case 3:
-		               G_fh[ly]="<span style=\"background-color: #FF00FF\">"+gKeyWordArr[ly]+ "</span>";
+		               gハイライトタグArr[ly]="<span style=\"background-color: #FF00FF\">"+gKeyWordArr[ly]+ "</span>";
 		               break;
 		           case 4:
-		               G_fh[ly]="<span style=\"background-color: #FFFF00\">"+gKeyWordArr[ly]+ "</span>";
+		               gハイライトタグArr[ly]="<span style=\"background-color: #FFFF00\">"+gKeyWordArr[ly]+ "</span>";
 		               break;
 		           default:
-		               G_fh[ly]="<span style=\"background-color: #008080\">"+gKeyWordArr[ly]+ "</span>";
+		               gハイライトタグArr[ly]="<span style=\"background-color: #008080\">"+gKeyWordArr[ly]+ "</span>";
 		               break;
 		           }
 	           }   
