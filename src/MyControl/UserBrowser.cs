@@ -624,8 +624,7 @@ namespace CrossRetrieval.MyControl
 		private void panel4_ClientSizeChanged(object sender, System.EventArgs e)
 		{
 			int	wWidth,wHeight;
-			Size	wSize=panel4.Size;
-			wWidth=wSize.Width;
+			wWidth=panel4.Size.Width;
 			wHeight=textBox_Title.Size.Height ;
 			// Leaves 410 pixels for the toolbar buttons and icon left of the title; with panel4 at
 			// 468 wide the title is 58 wide, and below 410 the width would go negative.
@@ -664,8 +663,7 @@ namespace CrossRetrieval.MyControl
 	        	sr=new StringReader(wSource);
 	        	while((wline=sr.ReadLine())!=null)
         		{
-		        	bool w検索CK=m検索文字出現CK(wline);
-	        		if(w検索CK==true)
+	        		if(m検索文字出現CK(wline))
 	        		{
 			        	wrecord=mバックカラー変更(wline);
 	        		}
@@ -713,11 +711,10 @@ namespace CrossRetrieval.MyControl
         {
          	string 	Result="";
         	string 	wrecord="";
-        	string	wsline= pline;
         	// Splits the line into pieces at '>' and then '<', restoring each bracket only where
         	// the piece still holds its partner, so tags stay intact and only text between tags
         	// gets keyword replacement.
-        	string[] 	lx=wsline.Split('>');
+        	string[] 	lx=pline.Split('>');
         	for (int ly=0;ly<lx.Length;ly++)
         	{
             	if(lx[ly]!=null && lx[ly]!="")
@@ -805,8 +802,7 @@ namespace CrossRetrieval.MyControl
 		{
 			// Restoring the page reloads the current URL rather than undoing the inserted spans.
 			if (gKeyWordArr==null){return;}
-			string	wURL=gURL;
-			mBrowserNavigate(wURL);
+			mBrowserNavigate(gURL);
 			
 		}
 	}

@@ -93,8 +93,7 @@ namespace CrossRetrieval.MyForm
 
             // The key is the current time to the second, so two entries made within the same
             // second share a key.
-            DateTime dt = System.DateTime.Now;
-            string key = dt.ToString("yyyy/MM/dd HH:mm:ss");
+            string key = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
 
             gMyDSet.Clear();
 
