@@ -768,8 +768,8 @@ namespace CrossRetrieval.MyControl
         {
     	   // Builds one highlight span per keyword, indexed like gKeyWordArr: keywords 0–4 get
     	   // their own colours (0 and 4 share yellow), every later keyword shares one colour. Must
-    	   // run after gKeyWordArr is replaced, or gハイライトタグArr and gKeyWordArr differ in length and
-    	   // mバックカラー変更 indexes past gハイライトタグArr.
+    	   // run after gKeyWordArr is replaced, or gハイライトタグArr and gKeyWordArr differ in
+    	   // length and mバックカラー変更 indexes past gハイライトタグArr.
     	   gハイライトタグArr=new string[gKeyWordArr.Length];
 	       for(int ly=0;ly<gKeyWordArr.Length;ly++)
 	       {
